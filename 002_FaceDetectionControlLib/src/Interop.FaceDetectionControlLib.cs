@@ -73,6 +73,16 @@ namespace FaceDetectionControlLib
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("FaceDetectionControlLib._DFaceDetectionControlEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("E79E2820-CCD3-41F9-AD61-E749F935341D")]
     public class FaceDetectionControlClass : _DFaceDetectionControl, FaceDetectionControl, _DFaceDetectionControlEvents_Event
     {
+        [DispId(22)]
+        public virtual extern bool EnableEqualizeHistogram { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+        [DispId(23)]
+        public virtual extern bool EnableFrontalFace { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+        [DispId(24)]
+        public virtual extern bool EnableProfileFace { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+        [DispId(25)]
+        public virtual extern bool EnableTiltedFrontalFace { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
+        [DispId(26)]
+        public virtual extern bool EnableTiltedProfileFace { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
         /// <summary>
         /// -552 is the standard dispatch id for an About box, kept negative so hosts recognize it.
         /// </summary>
@@ -138,6 +148,16 @@ namespace FaceDetectionControlLib
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("65F19686-86CA-4A33-813A-AAF14BA2E4A5")]
     public interface _DFaceDetectionControl
     {
+        [DispId(22)]
+        bool EnableEqualizeHistogram { get; set; }
+        [DispId(23)]
+        bool EnableFrontalFace { get; set; }
+        [DispId(24)]
+        bool EnableProfileFace { get; set; }
+        [DispId(25)]
+        bool EnableTiltedFrontalFace { get; set; }
+        [DispId(26)]
+        bool EnableTiltedProfileFace { get; set; }
         [DispId(-552), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
         void AboutBox();
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
@@ -176,5 +196,17 @@ namespace FaceDetectionControlLib
         int CountFacesFromVideo([MarshalAs(UnmanagedType.BStr)] string strVideoFile, double iTime);
         [DispId(28), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
         double GetVideoDuration([MarshalAs(UnmanagedType.BStr)] string strVideoFile);
+    }
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8B5619DA-5B50-47A3-BBF4-C30FF2A7FF42")]
+    public interface _DFaceDetectionControlEvents
+    {
+    }
+    [ComEventInterface(typeof(_DFaceDetectionControlEvents), typeof(_DFaceDetectionControlEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface _DFaceDetectionControlEvents_Event
+    {
+    }
+    [ComImport, CoClass(typeof(FaceDetectionControlClass)), Guid("65F19686-86CA-4A33-813A-AAF14BA2E4A5")]
+    public interface FaceDetectionControl : _DFaceDetectionControl, _DFaceDetectionControlEvents_Event
+    {
     }
 }
