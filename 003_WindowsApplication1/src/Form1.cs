@@ -829,16 +829,19 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.RadioButton3_CheckedChanged);
+				EventHandler eventHandler2 = new EventHandler(this.RadioButton3_Click);
 				bool flag = this._RadioButton3 != null;
 				if (flag)
 				{
 					this._RadioButton3.CheckedChanged -= eventHandler;
+					this._RadioButton3.Click -= eventHandler2;
 				}
 				this._RadioButton3 = value;
 				flag = (this._RadioButton3 != null);
 				if (flag)
 				{
 					this._RadioButton3.CheckedChanged += eventHandler;
+					this._RadioButton3.Click += eventHandler2;
 				}
 			}
 		}
@@ -852,7 +855,18 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler eventHandler = new EventHandler(this.RadioButton2_Click);
+				bool flag = this._RadioButton2 != null;
+				if (flag)
+				{
+					this._RadioButton2.Click -= eventHandler;
+				}
 				this._RadioButton2 = value;
+				flag = (this._RadioButton2 != null);
+				if (flag)
+				{
+					this._RadioButton2.Click += eventHandler;
+				}
 			}
 		}
 
@@ -865,7 +879,18 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler eventHandler = new EventHandler(this.RadioButton1_Click);
+				bool flag = this._RadioButton1 != null;
+				if (flag)
+				{
+					this._RadioButton1.Click -= eventHandler;
+				}
 				this._RadioButton1 = value;
+				flag = (this._RadioButton1 != null);
+				if (flag)
+				{
+					this._RadioButton1.Click += eventHandler;
+				}
 			}
 		}
 

@@ -149,6 +149,17 @@ namespace FaceDetectionDemo.Tests
             Assert.Equal("0", this.Get<Label>("lbltotalface").Text);
         }
 
+        [Fact]
+        public void DemoImageButtonsSetTheMaximumSize()
+        {
+            this.Click("RadioButton2");
+            Assert.Equal("50", this.Get<TextBox>("txtmaxsizewidth").Text);
+            Assert.Equal("50", this.Get<TextBox>("txtmaxsizeheight").Text);
+            this.Click("RadioButton1");
+            Assert.Equal("0", this.Get<TextBox>("txtmaxsizewidth").Text);
+            Assert.Equal("0", this.Get<TextBox>("txtmaxsizeheight").Text);
+        }
+
         private void DetectImage(string demo)
         {
             this.Click("radioInputImage");
