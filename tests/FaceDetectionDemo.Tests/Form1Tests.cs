@@ -135,6 +135,9 @@ namespace FaceDetectionDemo.Tests
             this.DetectImage("RadioButton1");
             Assert.Equal("0", this.Get<Label>("lbltotalface").Text);
             Assert.Empty(this.Get<ListBox>("ListBox1").Items);
+            this.Get<TextBox>("txtfrontalcascade").Text = "haarcascade_frontalface_alt.xml";
+            this.Click("Button2");
+            Assert.Equal("3", this.Get<Label>("lbltotalface").Text);
         }
 
         [Fact]
