@@ -1053,7 +1053,7 @@ namespace WindowsApplication1
 				if (flag6)
 				{
 					fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
-					this.PictureBox1.Image = Image.FromStream(fileStream);
+					this.PictureBox1.Image = new Bitmap(Image.FromStream(fileStream));
 					fileStream.Close();
 				}
 			}
@@ -1184,7 +1184,7 @@ namespace WindowsApplication1
 				if (flag5)
 				{
 					fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
-					this.PictureBox1.Image = Image.FromStream(fileStream);
+					this.PictureBox1.Image = new Bitmap(Image.FromStream(fileStream));
 					fileStream.Close();
 				}
 			}
