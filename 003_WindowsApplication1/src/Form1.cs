@@ -1072,7 +1072,7 @@ namespace WindowsApplication1
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			this.strApp = Application.ExecutablePath;
+			this.strApp = Application.StartupPath;
 			int num = this.strApp.IndexOf("Examples");
 			bool flag = num != -1;
 			if (flag)

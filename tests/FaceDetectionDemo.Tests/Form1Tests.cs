@@ -21,6 +21,7 @@ namespace FaceDetectionDemo.Tests
         private static readonly string Data = Path.Combine(Root, "tests", "FaceDetectionDemo.Tests", "data");
         private readonly Form1 form = new Form1();
         private readonly string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+        private readonly string demoFolderOfLoad;
 
         public Form1Tests()
         {
@@ -28,7 +29,9 @@ namespace FaceDetectionDemo.Tests
             Application.DoEvents();
             // Under the test host Application.ExecutablePath holds no "Examples": point Form1 at the
             // demo images as its Load does when run from Examples/.
-            typeof(Form1).GetField("strApp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this.form, Path.Combine(Root, "FacePhoto"));
+            FieldInfo strApp = typeof(Form1).GetField("strApp", BindingFlags.NonPublic | BindingFlags.Instance);
+            this.demoFolderOfLoad = (string)strApp.GetValue(this.form);
+            strApp.SetValue(this.form, Path.Combine(Root, "FacePhoto"));
         }
 
         public void Dispose()
@@ -45,6 +48,8 @@ namespace FaceDetectionDemo.Tests
             Assert.Equal(5, this.Get<ComboBox>("cbomingeighors").Items.Count);
             Assert.Equal("4", this.Get<ComboBox>("cbomingeighors").Text);
             Assert.Equal(0, this.Get<AxFaceDetectionControl>("AxFaceDetectionControl1").DetectedRectGetCount());
+            // Run from a folder without "Examples", as here, the demo images are looked for in the program's folder.
+            Assert.Equal(Application.StartupPath, this.demoFolderOfLoad);
         }
 
         [Fact]
