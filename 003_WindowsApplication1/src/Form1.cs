@@ -1007,6 +1007,13 @@ namespace WindowsApplication1
 					MessageBox.Show("Please input video first");
 					return;
 				}
+				double snapshotTime;
+				bool flag0 = !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime);
+				if (flag0)
+				{
+					MessageBox.Show("Please input a valid snapshot time first");
+					return;
+				}
 			}
 			bool checked2 = this.RadioButton3.Checked;
 			if (checked2)
@@ -1027,6 +1034,12 @@ namespace WindowsApplication1
 					MessageBox.Show("Please select the path of output detected image first");
 					return;
 				}
+			}
+			bool flag7 = !Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text);
+			if (flag7)
+			{
+				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
+				return;
 			}
 			this.AxFaceDetectionControl1.SetFrontalFaceCascade(this.txtfrontalcascade.Text);
 			this.AxFaceDetectionControl1.SetProfileFaceCascade(this.txtprofilecascade.Text);
@@ -1139,6 +1152,13 @@ namespace WindowsApplication1
 		private void Button4_Click(object sender, EventArgs e)
 		{
 			FileStream fileStream = default(FileStream);
+			double snapshotTime;
+			bool flag0 = this.radioInputVideo.Checked && !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime);
+			if (flag0)
+			{
+				MessageBox.Show("Please input a valid snapshot time first");
+				return;
+			}
 			bool @checked = this.RadioButton3.Checked;
 			if (@checked)
 			{
@@ -1158,6 +1178,12 @@ namespace WindowsApplication1
 					MessageBox.Show("Please select the path of output detected image first");
 					return;
 				}
+			}
+			bool flag7 = !Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text);
+			if (flag7)
+			{
+				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
+				return;
 			}
 			this.AxFaceDetectionControl1.SetFrontalFaceCascade(this.txtfrontalcascade.Text);
 			this.AxFaceDetectionControl1.SetProfileFaceCascade(this.txtprofilecascade.Text);

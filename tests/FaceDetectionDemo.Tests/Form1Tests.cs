@@ -87,6 +87,9 @@ namespace FaceDetectionDemo.Tests
             this.Click("Button2");
             Assert.Equal("1", this.Get<Label>("lbltotalface").Text);
             Assert.Single(this.Get<ListBox>("ListBox1").Items);
+            this.Get<TextBox>("textBoxSnapshotTime").Text = "one";
+            Assert.Equal("Please input a valid snapshot time first", this.ClickAnswering("btnblacklist"));
+            Assert.Equal("1", this.Get<Label>("lbltotalface").Text);
         }
 
         [Fact]
@@ -108,6 +111,9 @@ namespace FaceDetectionDemo.Tests
         {
             this.DetectImage("RadioButton1");
             List<object> before = new List<object>(this.Get<ListBox>("ListBox1").Items.Cast<object>());
+            this.Get<TextBox>("txtminsizewidth").Text = "wide";
+            Assert.Equal("Please input numbers for scale factor, minimum neighbors and object sizes first", this.ClickAnswering("btnblacklist"));
+            this.Get<TextBox>("txtminsizewidth").Text = "0";
             this.Click("btnblacklist");
             Assert.Equal("1", this.Get<Label>("lbltotalface").Text);
             Assert.Equal(new[] { before[2] }, this.Get<ListBox>("ListBox1").Items.Cast<object>());
@@ -149,11 +155,17 @@ namespace FaceDetectionDemo.Tests
         public void DetectAsksForWhatIsMissingFirst()
         {
             Assert.Equal("Please input video first", this.ClickAnswering("Button2"));
+            this.Get<TextBox>("textBoxVideo").Text = Path.Combine(Data, "face.avi");
+            this.Get<TextBox>("textBoxSnapshotTime").Text = "";
+            Assert.Equal("Please input a valid snapshot time first", this.ClickAnswering("Button2"));
             this.Click("radioInputImage");
             this.Click("RadioButton3");
             Assert.Equal("Please input source image first", this.ClickAnswering("Button2"));
             this.Click("RadioButton1");
             Assert.Equal("Please select the path of output detected image first", this.ClickAnswering("Button2"));
+            this.Get<TextBox>("txtoutputimage").Text = this.output;
+            this.Get<TextBox>("txtscalefactor").Text = "";
+            Assert.Equal("Please input numbers for scale factor, minimum neighbors and object sizes first", this.ClickAnswering("Button2"));
             Assert.Equal("0", this.Get<Label>("lbltotalface").Text);
         }
 
