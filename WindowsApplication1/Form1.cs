@@ -436,14 +436,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button2_Click);
-				bool flag = this._Button2 != null;
-				if (flag)
+				if (this._Button2 != null)
 				{
 					this._Button2.Click -= eventHandler;
 				}
 				this._Button2 = value;
-				flag = (this._Button2 != null);
-				if (flag)
+				if (this._Button2 != null)
 				{
 					this._Button2.Click += eventHandler;
 				}
@@ -499,14 +497,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button3_Click);
-				bool flag = this._Button3 != null;
-				if (flag)
+				if (this._Button3 != null)
 				{
 					this._Button3.Click -= eventHandler;
 				}
 				this._Button3 = value;
-				flag = (this._Button3 != null);
-				if (flag)
+				if (this._Button3 != null)
 				{
 					this._Button3.Click += eventHandler;
 				}
@@ -536,14 +532,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.chkoutputdetectedimage_Click);
-				bool flag = this._chkoutputdetectedimage != null;
-				if (flag)
+				if (this._chkoutputdetectedimage != null)
 				{
 					this._chkoutputdetectedimage.Click -= eventHandler;
 				}
 				this._chkoutputdetectedimage = value;
-				flag = (this._chkoutputdetectedimage != null);
-				if (flag)
+				if (this._chkoutputdetectedimage != null)
 				{
 					this._chkoutputdetectedimage.Click += eventHandler;
 				}
@@ -586,14 +580,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button4_Click);
-				bool flag = this._btnblacklist != null;
-				if (flag)
+				if (this._btnblacklist != null)
 				{
 					this._btnblacklist.Click -= eventHandler;
 				}
 				this._btnblacklist = value;
-				flag = (this._btnblacklist != null);
-				if (flag)
+				if (this._btnblacklist != null)
 				{
 					this._btnblacklist.Click += eventHandler;
 				}
@@ -792,14 +784,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button4_Click_1);
-				bool flag = this._Button4 != null;
-				if (flag)
+				if (this._Button4 != null)
 				{
 					this._Button4.Click -= eventHandler;
 				}
 				this._Button4 = value;
-				flag = (this._Button4 != null);
-				if (flag)
+				if (this._Button4 != null)
 				{
 					this._Button4.Click += eventHandler;
 				}
@@ -830,15 +820,13 @@ namespace WindowsApplication1
 			{
 				EventHandler eventHandler = new EventHandler(this.RadioButton3_CheckedChanged);
 				EventHandler eventHandler2 = new EventHandler(this.RadioButton3_Click);
-				bool flag = this._RadioButton3 != null;
-				if (flag)
+				if (this._RadioButton3 != null)
 				{
 					this._RadioButton3.CheckedChanged -= eventHandler;
 					this._RadioButton3.Click -= eventHandler2;
 				}
 				this._RadioButton3 = value;
-				flag = (this._RadioButton3 != null);
-				if (flag)
+				if (this._RadioButton3 != null)
 				{
 					this._RadioButton3.CheckedChanged += eventHandler;
 					this._RadioButton3.Click += eventHandler2;
@@ -856,14 +844,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.RadioButton2_Click);
-				bool flag = this._RadioButton2 != null;
-				if (flag)
+				if (this._RadioButton2 != null)
 				{
 					this._RadioButton2.Click -= eventHandler;
 				}
 				this._RadioButton2 = value;
-				flag = (this._RadioButton2 != null);
-				if (flag)
+				if (this._RadioButton2 != null)
 				{
 					this._RadioButton2.Click += eventHandler;
 				}
@@ -880,14 +866,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.RadioButton1_Click);
-				bool flag = this._RadioButton1 != null;
-				if (flag)
+				if (this._RadioButton1 != null)
 				{
 					this._RadioButton1.Click -= eventHandler;
 				}
 				this._RadioButton1 = value;
-				flag = (this._RadioButton1 != null);
-				if (flag)
+				if (this._RadioButton1 != null)
 				{
 					this._RadioButton1.Click += eventHandler;
 				}
@@ -917,14 +901,12 @@ namespace WindowsApplication1
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.BtnSourceImage_Click);
-				bool flag = this._BtnSourceImage != null;
-				if (flag)
+				if (this._BtnSourceImage != null)
 				{
 					this._BtnSourceImage.Click -= eventHandler;
 				}
 				this._BtnSourceImage = value;
-				flag = (this._BtnSourceImage != null);
-				if (flag)
+				if (this._BtnSourceImage != null)
 				{
 					this._BtnSourceImage.Click += eventHandler;
 				}
@@ -940,10 +922,7 @@ namespace WindowsApplication1
 		private void Button1_Click(object sender, EventArgs e)
 		{
 			this.OpenFileDialog1.Filter = "All Files (*.*)|*.*|JPEG (*.jpg)|*.jpg|PNG (*.png)|*.png|Bitmap (*.bmp)|*.bmp|TIF (*.tif)|*.tif";
-			DialogResult dialogResult = this.OpenFileDialog1.ShowDialog();
-			DialogResult dialogResult2 = dialogResult;
-			bool flag = dialogResult2 == DialogResult.OK;
-			if (flag)
+			if (this.OpenFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.txtsourceimage.Text = this.OpenFileDialog1.FileName;
 			}
@@ -951,26 +930,22 @@ namespace WindowsApplication1
 
 		private void ControlCountFace()
 		{
-			bool @checked = this.radioInputVideo.Checked;
-			if (@checked)
+			if (this.radioInputVideo.Checked)
 			{
 				int num = this.AxFaceDetectionControl1.CountFacesFromVideo(this.textBoxVideo.Text, double.Parse(this.textBoxSnapshotTime.Text));
 				this.lbltotalface.Text = num.ToString();
 			}
 			else
 			{
-				bool checked1 = this.RadioButton1.Checked;
-				if (checked1)
+				if (this.RadioButton1.Checked)
 				{
 					this.lbltotalface.Text = Conversions.ToString(this.AxFaceDetectionControl1.CountFaces(this.strApp + "\\demo1.png"));
 				}
-				bool checked2 = this.RadioButton2.Checked;
-				if (checked2)
+				if (this.RadioButton2.Checked)
 				{
 					this.lbltotalface.Text = Conversions.ToString(this.AxFaceDetectionControl1.CountFaces(this.strApp + "\\demo2.png"));
 				}
-				bool checked3 = this.RadioButton3.Checked;
-				if (checked3)
+				if (this.RadioButton3.Checked)
 				{
 					this.lbltotalface.Text = Conversions.ToString(this.AxFaceDetectionControl1.CountFaces(this.txtsourceimage.Text));
 				}
@@ -987,8 +962,7 @@ namespace WindowsApplication1
 				int num3 = (int)this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
 				int num4 = (int)this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
 				int num5 = (int)this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
-				bool flag = i == 0 || i == 1;
-				if (flag)
+				if (i == 0 || i == 1)
 				{
 					this.AxFaceDetectionControl1.Add2BlackList(checked((short)num2), checked((short)num3), checked((short)num4), checked((short)num5));
 				}
@@ -997,46 +971,37 @@ namespace WindowsApplication1
 
 		private void Button2_Click(object sender, EventArgs e)
 		{
-			FileStream fileStream = default(FileStream);
-			bool @checked = this.radioInputVideo.Checked;
-			if (@checked)
+			if (this.radioInputVideo.Checked)
 			{
-				bool flag = this.textBoxVideo.Text.Length == 0;
-				if (flag)
+				if (this.textBoxVideo.Text.Length == 0)
 				{
 					MessageBox.Show("Please input video first");
 					return;
 				}
 				double snapshotTime;
-				bool flag0 = !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime);
-				if (flag0)
+				if (!double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime))
 				{
 					MessageBox.Show("Please input a valid snapshot time first");
 					return;
 				}
 			}
-			bool checked2 = this.RadioButton3.Checked;
-			if (checked2)
+			if (this.RadioButton3.Checked)
 			{
-				bool flag2 = Operators.CompareString(this.txtsourceimage.Text, "", false) == 0;
-				if (flag2)
+				if (Operators.CompareString(this.txtsourceimage.Text, "", false) == 0)
 				{
 					MessageBox.Show("Please input source image first");
 					return;
 				}
 			}
-			bool checked3 = this.chkoutputdetectedimage.Checked;
-			if (checked3)
+			if (this.chkoutputdetectedimage.Checked)
 			{
-				bool flag3 = Operators.CompareString(this.txtoutputimage.Text, "", false) == 0;
-				if (flag3)
+				if (Operators.CompareString(this.txtoutputimage.Text, "", false) == 0)
 				{
 					MessageBox.Show("Please select the path of output detected image first");
 					return;
 				}
 			}
-			bool flag7 = !Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text);
-			if (flag7)
+			if (!Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
 			{
 				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
 				return;
@@ -1048,8 +1013,7 @@ namespace WindowsApplication1
 			this.AxFaceDetectionControl1.EnableProfileFace = this.chkprofileface.Checked;
 			this.AxFaceDetectionControl1.EnableTiltedFrontalFace = this.chktiltedfrontalface.Checked;
 			this.AxFaceDetectionControl1.EnableTiltedProfileFace = this.chktiltedprofileface.Checked;
-			bool flag4 = Operators.CompareString(this.txtoutputimage.Text, "", false) != 0;
-			if (flag4)
+			if (Operators.CompareString(this.txtoutputimage.Text, "", false) != 0)
 			{
 				this.AxFaceDetectionControl1.SetSaveResults(this.txtoutputimage.Text);
 			}
@@ -1059,13 +1023,11 @@ namespace WindowsApplication1
 			this.AxFaceDetectionControl1.SetMaxSize(Conversions.ToInteger(this.txtmaxsizewidth.Text), Conversions.ToInteger(this.txtmaxsizeheight.Text));
 			this.AxFaceDetectionControl1.ClearBlackList();
 			this.ControlCountFace();
-			bool flag5 = Operators.CompareString(this.txtoutputimage.Text, "", false) != 0;
-			if (flag5)
+			if (Operators.CompareString(this.txtoutputimage.Text, "", false) != 0)
 			{
-				bool flag6 = File.Exists(this.txtoutputimage.Text);
-				if (flag6)
+				if (File.Exists(this.txtoutputimage.Text))
 				{
-					fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
+					FileStream fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
 					this.PictureBox1.Image = new Bitmap(Image.FromStream(fileStream));
 					fileStream.Close();
 				}
@@ -1087,8 +1049,7 @@ namespace WindowsApplication1
 		{
 			this.strApp = Application.StartupPath;
 			int num = this.strApp.IndexOf("Examples");
-			bool flag = num != -1;
-			if (flag)
+			if (num != -1)
 			{
 				this.strApp = this.strApp.Substring(0, num);
 				this.strApp += "FacePhoto";
@@ -1104,10 +1065,7 @@ namespace WindowsApplication1
 		private void Button3_Click(object sender, EventArgs e)
 		{
 			this.SaveFileDialog1.Filter = "PNG (*.png)|*.png";
-			DialogResult dialogResult = this.SaveFileDialog1.ShowDialog();
-			DialogResult dialogResult2 = dialogResult;
-			bool flag = dialogResult2 == DialogResult.OK;
-			if (flag)
+			if (this.SaveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.txtoutputimage.Text = this.SaveFileDialog1.FileName;
 			}
@@ -1115,8 +1073,7 @@ namespace WindowsApplication1
 
 		private void chkoutputdetectedimage_Click(object sender, EventArgs e)
 		{
-			bool @checked = this.chkoutputdetectedimage.Checked;
-			if (@checked)
+			if (this.chkoutputdetectedimage.Checked)
 			{
 				this.txtoutputimage.Enabled = true;
 				this.Button3.Enabled = true;
@@ -1151,36 +1108,29 @@ namespace WindowsApplication1
 
 		private void Button4_Click(object sender, EventArgs e)
 		{
-			FileStream fileStream = default(FileStream);
 			double snapshotTime;
-			bool flag0 = this.radioInputVideo.Checked && !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime);
-			if (flag0)
+			if (this.radioInputVideo.Checked && !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime))
 			{
 				MessageBox.Show("Please input a valid snapshot time first");
 				return;
 			}
-			bool @checked = this.RadioButton3.Checked;
-			if (@checked)
+			if (this.RadioButton3.Checked)
 			{
-				bool flag = Operators.CompareString(this.txtsourceimage.Text, "", false) == 0;
-				if (flag)
+				if (Operators.CompareString(this.txtsourceimage.Text, "", false) == 0)
 				{
 					MessageBox.Show("Please input source image first");
 					return;
 				}
 			}
-			bool checked2 = this.chkoutputdetectedimage.Checked;
-			if (checked2)
+			if (this.chkoutputdetectedimage.Checked)
 			{
-				bool flag2 = Operators.CompareString(this.txtoutputimage.Text, "", false) == 0;
-				if (flag2)
+				if (Operators.CompareString(this.txtoutputimage.Text, "", false) == 0)
 				{
 					MessageBox.Show("Please select the path of output detected image first");
 					return;
 				}
 			}
-			bool flag7 = !Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text);
-			if (flag7)
+			if (!Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
 			{
 				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
 				return;
@@ -1192,8 +1142,7 @@ namespace WindowsApplication1
 			this.AxFaceDetectionControl1.EnableProfileFace = this.chkprofileface.Checked;
 			this.AxFaceDetectionControl1.EnableTiltedFrontalFace = this.chktiltedfrontalface.Checked;
 			this.AxFaceDetectionControl1.EnableTiltedProfileFace = this.chktiltedprofileface.Checked;
-			bool flag3 = Operators.CompareString(this.txtoutputimage.Text, "", false) != 0;
-			if (flag3)
+			if (Operators.CompareString(this.txtoutputimage.Text, "", false) != 0)
 			{
 				this.AxFaceDetectionControl1.SetSaveResults(this.txtoutputimage.Text);
 			}
@@ -1203,13 +1152,11 @@ namespace WindowsApplication1
 			this.AxFaceDetectionControl1.SetMaxSize(Conversions.ToInteger(this.txtmaxsizewidth.Text), Conversions.ToInteger(this.txtmaxsizeheight.Text));
 			this.BlackList();
 			this.ControlCountFace();
-			bool flag4 = Operators.CompareString(this.txtoutputimage.Text, "", false) != 0;
-			if (flag4)
+			if (Operators.CompareString(this.txtoutputimage.Text, "", false) != 0)
 			{
-				bool flag5 = File.Exists(this.txtoutputimage.Text);
-				if (flag5)
+				if (File.Exists(this.txtoutputimage.Text))
 				{
-					fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
+					FileStream fileStream = new FileStream(this.txtoutputimage.Text, FileMode.Open, FileAccess.Read);
 					this.PictureBox1.Image = new Bitmap(Image.FromStream(fileStream));
 					fileStream.Close();
 				}
@@ -1230,10 +1177,7 @@ namespace WindowsApplication1
 		private void BtnSourceImage_Click(object sender, EventArgs e)
 		{
 			this.OpenFileDialog1.Filter = "All Files (*.*)|*.*|JPEG (*.jpg)|*.jpg|PNG (*.png)|*.png|Bitmap (*.bmp)|*.bmp|TIF (*.tif)|*.tif";
-			DialogResult dialogResult = this.OpenFileDialog1.ShowDialog();
-			DialogResult dialogResult2 = dialogResult;
-			bool flag = dialogResult2 == DialogResult.OK;
-			if (flag)
+			if (this.OpenFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.txtsourceimage.Text = this.OpenFileDialog1.FileName;
 			}
@@ -1242,10 +1186,7 @@ namespace WindowsApplication1
 		private void Button4_Click_1(object sender, EventArgs e)
 		{
 			this.OpenFileDialog1.Filter = "All Files (*.*)|*.*|MP4 (*.mp4) | *.mp4|AVCHD (*.m2ts*.m2t,*,mts,*.ts)|*.m2ts;*.m2t;*.mts;*.ts|FLV (*.flv)|*.flv|QuickTime (*.mov) | *.mov|Divx (*.divx) | *.divx|webm (*.webm)|*.webm|3GP (*.3gp) | *.3gp|mpg (*.mpg) | *.mpg|avi (*.avi) | *.avi|wmv (*.wmv)| *.wmv";
-			DialogResult dialogResult = this.OpenFileDialog1.ShowDialog();
-			DialogResult dialogResult2 = dialogResult;
-			bool flag = dialogResult2 == DialogResult.OK;
-			if (flag)
+			if (this.OpenFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.textBoxVideo.Text = this.OpenFileDialog1.FileName;
 				this.textBoxDur.Text = Conversions.ToString(this.AxFaceDetectionControl1.GetVideoDuration(this.textBoxVideo.Text));
@@ -1254,8 +1195,7 @@ namespace WindowsApplication1
 
 		private void RadioButton3_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.RadioButton3.Checked;
-			if (@checked)
+			if (this.RadioButton3.Checked)
 			{
 				this.BtnSourceImage.Enabled = true;
 			}
@@ -1270,8 +1210,7 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				bool flag = disposing && this.components != null;
-				if (flag)
+				if (disposing && this.components != null)
 				{
 					this.components.Dispose();
 				}
