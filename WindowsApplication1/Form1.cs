@@ -932,8 +932,7 @@ namespace WindowsApplication1
 		{
 			if (this.radioInputVideo.Checked)
 			{
-				int num = this.AxFaceDetectionControl1.CountFacesFromVideo(this.textBoxVideo.Text, double.Parse(this.textBoxSnapshotTime.Text));
-				this.lbltotalface.Text = num.ToString();
+				this.lbltotalface.Text = this.AxFaceDetectionControl1.CountFacesFromVideo(this.textBoxVideo.Text, double.Parse(this.textBoxSnapshotTime.Text)).ToString();
 			}
 			else
 			{
@@ -955,16 +954,16 @@ namespace WindowsApplication1
 		private void BlackList()
 		{
 			this.AxFaceDetectionControl1.ClearBlackList();
-			int num = checked(unchecked((int)this.AxFaceDetectionControl1.DetectedRectGetCount()) - 1);
-			for (int i = 0; i <= num; i++)
+			int lastIndex = this.AxFaceDetectionControl1.DetectedRectGetCount() - 1;
+			for (int i = 0; i <= lastIndex; i++)
 			{
-				int num2 = (int)this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
-				int num3 = (int)this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
-				int num4 = (int)this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
-				int num5 = (int)this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
+				short x = this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
+				short y = this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
+				short width = this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
+				short height = this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
 				if (i == 0 || i == 1)
 				{
-					this.AxFaceDetectionControl1.Add2BlackList(checked((short)num2), checked((short)num3), checked((short)num4), checked((short)num5));
+					this.AxFaceDetectionControl1.Add2BlackList(x, y, width, height);
 				}
 			}
 		}
@@ -1033,14 +1032,14 @@ namespace WindowsApplication1
 				}
 			}
 			this.ListBox1.Items.Clear();
-			int num = checked(unchecked((int)this.AxFaceDetectionControl1.DetectedRectGetCount()) - 1);
-			for (int i = 0; i <= num; i++)
+			int lastIndex = this.AxFaceDetectionControl1.DetectedRectGetCount() - 1;
+			for (int i = 0; i <= lastIndex; i++)
 			{
-				int num2 = (int)this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
-				int num3 = (int)this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
-				int num4 = (int)this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
-				int num5 = (int)this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
-				this.ListBox1.Items.Add(Conversion.Str(num2) + " " + Conversion.Str(num3) + " " + Conversion.Str(num4) + " " + Conversion.Str(num5));
+				int x = this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
+				int y = this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
+				int width = this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
+				int height = this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
+				this.ListBox1.Items.Add(Conversion.Str(x) + " " + Conversion.Str(y) + " " + Conversion.Str(width) + " " + Conversion.Str(height));
 			}
 			this.btnblacklist.Enabled = true;
 		}
@@ -1048,10 +1047,10 @@ namespace WindowsApplication1
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			this.strApp = Application.StartupPath;
-			int num = this.strApp.IndexOf("Examples");
-			if (num != -1)
+			int examplesIndex = this.strApp.IndexOf("Examples");
+			if (examplesIndex != -1)
 			{
-				this.strApp = this.strApp.Substring(0, num);
+				this.strApp = this.strApp.Substring(0, examplesIndex);
 				this.strApp += "FacePhoto";
 			}
 			this.cbomingeighors.Items.Add("1");
@@ -1162,14 +1161,14 @@ namespace WindowsApplication1
 				}
 			}
 			this.ListBox1.Items.Clear();
-			int num = checked(unchecked((int)this.AxFaceDetectionControl1.DetectedRectGetCount()) - 1);
-			for (int i = 0; i <= num; i++)
+			int lastIndex = this.AxFaceDetectionControl1.DetectedRectGetCount() - 1;
+			for (int i = 0; i <= lastIndex; i++)
 			{
-				int num2 = (int)this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
-				int num3 = (int)this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
-				int num4 = (int)this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
-				int num5 = (int)this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
-				this.ListBox1.Items.Add(Conversion.Str(num2) + " " + Conversion.Str(num3) + " " + Conversion.Str(num4) + " " + Conversion.Str(num5));
+				int x = this.AxFaceDetectionControl1.DetectedRectGetX(checked((short)i));
+				int y = this.AxFaceDetectionControl1.DetectedRectGetY(checked((short)i));
+				int width = this.AxFaceDetectionControl1.DetectedRectGetWidth(checked((short)i));
+				int height = this.AxFaceDetectionControl1.DetectedRectGetHeight(checked((short)i));
+				this.ListBox1.Items.Add(Conversion.Str(x) + " " + Conversion.Str(y) + " " + Conversion.Str(width) + " " + Conversion.Str(height));
 			}
 			this.btnblacklist.Enabled = false;
 		}
