@@ -579,7 +579,7 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = new EventHandler(this.Button4_Click);
+				EventHandler eventHandler = new EventHandler(this.btnblacklist_Click);
 				if (this._btnblacklist != null)
 				{
 					this._btnblacklist.Click -= eventHandler;
@@ -783,7 +783,7 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler eventHandler = new EventHandler(this.Button4_Click_1);
+				EventHandler eventHandler = new EventHandler(this.Button4_Click);
 				if (this._Button4 != null)
 				{
 					this._Button4.Click -= eventHandler;
@@ -1105,7 +1105,7 @@ namespace WindowsApplication1
 			this.BtnSourceImage.Enabled = false;
 		}
 
-		private void Button4_Click(object sender, EventArgs e)
+		private void btnblacklist_Click(object sender, EventArgs e)
 		{
 			double snapshotTime;
 			if (this.radioInputVideo.Checked && !double.TryParse(this.textBoxSnapshotTime.Text, out snapshotTime))
@@ -1182,7 +1182,7 @@ namespace WindowsApplication1
 			}
 		}
 
-		private void Button4_Click_1(object sender, EventArgs e)
+		private void Button4_Click(object sender, EventArgs e)
 		{
 			this.OpenFileDialog1.Filter = "All Files (*.*)|*.*|MP4 (*.mp4) | *.mp4|AVCHD (*.m2ts*.m2t,*,mts,*.ts)|*.m2ts;*.m2t;*.mts;*.ts|FLV (*.flv)|*.flv|QuickTime (*.mov) | *.mov|Divx (*.divx) | *.divx|webm (*.webm)|*.webm|3GP (*.3gp) | *.3gp|mpg (*.mpg) | *.mpg|avi (*.avi) | *.avi|wmv (*.wmv)| *.wmv";
 			if (this.OpenFileDialog1.ShowDialog() == DialogResult.OK)
