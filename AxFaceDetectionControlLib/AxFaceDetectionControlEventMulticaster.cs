@@ -1,6 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
-using AxHost = System.Windows.Forms.AxHost;
 using FaceDetectionControlLib;
 
 namespace AxFaceDetectionControlLib

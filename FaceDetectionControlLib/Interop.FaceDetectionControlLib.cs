@@ -1,12 +1,9 @@
-using FaceDetectionControlLib;
 using System;
 using System.Collections;
 using System.Reflection;
-using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using System.Runtime.Versioning;
 namespace FaceDetectionControlLib
 {
     /// <summary>
@@ -51,7 +48,7 @@ namespace FaceDetectionControlLib
 				66
 			});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         public _DFaceDetectionControlEvents_EventProvider(object pUnk)
