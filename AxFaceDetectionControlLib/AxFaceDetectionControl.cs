@@ -45,9 +45,9 @@ namespace AxFaceDetectionControlLib
         {
             return this.Ocx("CountFaces", AxHost.ActiveXInvokeKind.MethodInvoke).CountFaces(imageFile);
         }
-        public virtual int CountFacesFromVideo(string strVideoFile, double iTime)
+        public virtual int CountFacesFromVideo(string strVideoFile, double dTime)
         {
-            return this.Ocx("CountFacesFromVideo", AxHost.ActiveXInvokeKind.MethodInvoke).CountFacesFromVideo(strVideoFile, iTime);
+            return this.Ocx("CountFacesFromVideo", AxHost.ActiveXInvokeKind.MethodInvoke).CountFacesFromVideo(strVideoFile, dTime);
         }
         public virtual double GetVideoDuration(string strVideoFile)
         {

@@ -130,11 +130,11 @@ namespace FaceDetectionControlLib
         [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(21)]
         public virtual extern short DetectedRectGetHeight(short iIndex);
         /// <summary>
-        /// The time argument is a double despite its prefix. Pass fractional values as they are
-        /// rather than rounding them to an integer.
+        /// The time is in seconds and is a double: pass fractional values as they are rather than
+        /// rounding them to an integer.
         /// </summary>
         [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(27)]
-        public virtual extern int CountFacesFromVideo([MarshalAs(UnmanagedType.BStr)] string strVideoFile, double iTime);
+        public virtual extern int CountFacesFromVideo([MarshalAs(UnmanagedType.BStr)] string strVideoFile, double dTime);
         [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(28)]
         public virtual extern double GetVideoDuration([MarshalAs(UnmanagedType.BStr)] string strVideoFile);
     }
@@ -190,7 +190,7 @@ namespace FaceDetectionControlLib
         [DispId(21), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
         short DetectedRectGetHeight(short iIndex);
         [DispId(27), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
-        int CountFacesFromVideo([MarshalAs(UnmanagedType.BStr)] string strVideoFile, double iTime);
+        int CountFacesFromVideo([MarshalAs(UnmanagedType.BStr)] string strVideoFile, double dTime);
         [DispId(28), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), PreserveSig]
         double GetVideoDuration([MarshalAs(UnmanagedType.BStr)] string strVideoFile);
     }

@@ -52,9 +52,9 @@ namespace FaceDetectionControl
         {
             return this.Detect(imageFile, -1);
         }
-        public int CountFacesFromVideo(string strVideoFile, double iTime)
+        public int CountFacesFromVideo(string strVideoFile, double dTime)
         {
-            return this.Detect(strVideoFile, iTime);
+            return this.Detect(strVideoFile, dTime);
         }
         public double GetVideoDuration(string strVideoFile)
         {
