@@ -1086,22 +1086,22 @@ namespace WindowsApplication1
 
 		private void RadioButton3_Click(object sender, EventArgs e)
 		{
-			this.txtmaxsizewidth.Text = Conversions.ToString(0);
-			this.txtmaxsizeheight.Text = Conversions.ToString(0);
+			this.txtmaxsizewidth.Text = "0";
+			this.txtmaxsizeheight.Text = "0";
 			this.BtnSourceImage.Enabled = true;
 		}
 
 		private void RadioButton2_Click(object sender, EventArgs e)
 		{
-			this.txtmaxsizewidth.Text = Conversions.ToString(50);
-			this.txtmaxsizeheight.Text = Conversions.ToString(50);
+			this.txtmaxsizewidth.Text = "50";
+			this.txtmaxsizeheight.Text = "50";
 			this.BtnSourceImage.Enabled = false;
 		}
 
 		private void RadioButton1_Click(object sender, EventArgs e)
 		{
-			this.txtmaxsizewidth.Text = Conversions.ToString(0);
-			this.txtmaxsizeheight.Text = Conversions.ToString(0);
+			this.txtmaxsizewidth.Text = "0";
+			this.txtmaxsizeheight.Text = "0";
 			this.BtnSourceImage.Enabled = false;
 		}
 
