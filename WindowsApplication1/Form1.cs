@@ -43,7 +43,7 @@ namespace WindowsApplication1
 
 		private Label _Label6;
 
-		private ComboBox _cbomingeighors;
+		private ComboBox _cbominneighbors;
 
 		private Label _Label7;
 
@@ -283,16 +283,16 @@ namespace WindowsApplication1
 			}
 		}
 
-		internal virtual ComboBox cbomingeighors
+		internal virtual ComboBox cbominneighbors
 		{
 			get
 			{
-				return this._cbomingeighors;
+				return this._cbominneighbors;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._cbomingeighors = value;
+				this._cbominneighbors = value;
 			}
 		}
 
@@ -1000,7 +1000,7 @@ namespace WindowsApplication1
 					return;
 				}
 			}
-			if (!Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
+			if (!Versioned.IsNumeric(this.cbominneighbors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
 			{
 				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
 				return;
@@ -1016,7 +1016,7 @@ namespace WindowsApplication1
 			{
 				this.AxFaceDetectionControl1.SetSaveResults(this.txtoutputimage.Text);
 			}
-			this.AxFaceDetectionControl1.SetMinNeighbors(Conversions.ToInteger(this.cbomingeighors.Text));
+			this.AxFaceDetectionControl1.SetMinNeighbors(Conversions.ToInteger(this.cbominneighbors.Text));
 			this.AxFaceDetectionControl1.SetScaleFactor(Conversions.ToDouble(this.txtscalefactor.Text));
 			this.AxFaceDetectionControl1.SetMinSize(Conversions.ToInteger(this.txtminsizewidth.Text), Conversions.ToInteger(this.txtminsizeheight.Text));
 			this.AxFaceDetectionControl1.SetMaxSize(Conversions.ToInteger(this.txtmaxsizewidth.Text), Conversions.ToInteger(this.txtmaxsizeheight.Text));
@@ -1053,12 +1053,12 @@ namespace WindowsApplication1
 				this.strApp = this.strApp.Substring(0, examplesIndex);
 				this.strApp += "FacePhoto";
 			}
-			this.cbomingeighors.Items.Add("1");
-			this.cbomingeighors.Items.Add("2");
-			this.cbomingeighors.Items.Add("3");
-			this.cbomingeighors.Items.Add("4");
-			this.cbomingeighors.Items.Add("5");
-			this.cbomingeighors.SelectedIndex = 3;
+			this.cbominneighbors.Items.Add("1");
+			this.cbominneighbors.Items.Add("2");
+			this.cbominneighbors.Items.Add("3");
+			this.cbominneighbors.Items.Add("4");
+			this.cbominneighbors.Items.Add("5");
+			this.cbominneighbors.SelectedIndex = 3;
 		}
 
 		private void Button3_Click(object sender, EventArgs e)
@@ -1129,7 +1129,7 @@ namespace WindowsApplication1
 					return;
 				}
 			}
-			if (!Versioned.IsNumeric(this.cbomingeighors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
+			if (!Versioned.IsNumeric(this.cbominneighbors.Text) || !Versioned.IsNumeric(this.txtscalefactor.Text) || !Versioned.IsNumeric(this.txtminsizewidth.Text) || !Versioned.IsNumeric(this.txtminsizeheight.Text) || !Versioned.IsNumeric(this.txtmaxsizewidth.Text) || !Versioned.IsNumeric(this.txtmaxsizeheight.Text))
 			{
 				MessageBox.Show("Please input numbers for scale factor, minimum neighbors and object sizes first");
 				return;
@@ -1145,7 +1145,7 @@ namespace WindowsApplication1
 			{
 				this.AxFaceDetectionControl1.SetSaveResults(this.txtoutputimage.Text);
 			}
-			this.AxFaceDetectionControl1.SetMinNeighbors(Conversions.ToInteger(this.cbomingeighors.Text));
+			this.AxFaceDetectionControl1.SetMinNeighbors(Conversions.ToInteger(this.cbominneighbors.Text));
 			this.AxFaceDetectionControl1.SetScaleFactor(Conversions.ToDouble(this.txtscalefactor.Text));
 			this.AxFaceDetectionControl1.SetMinSize(Conversions.ToInteger(this.txtminsizewidth.Text), Conversions.ToInteger(this.txtminsizeheight.Text));
 			this.AxFaceDetectionControl1.SetMaxSize(Conversions.ToInteger(this.txtmaxsizewidth.Text), Conversions.ToInteger(this.txtmaxsizeheight.Text));
@@ -1236,7 +1236,7 @@ namespace WindowsApplication1
 			this.Label5 = new Label();
 			this.txtscalefactor = new TextBox();
 			this.Label6 = new Label();
-			this.cbomingeighors = new ComboBox();
+			this.cbominneighbors = new ComboBox();
 			this.Label7 = new Label();
 			this.txtminsizewidth = new TextBox();
 			this.Label8 = new Label();
@@ -1365,13 +1365,13 @@ namespace WindowsApplication1
 			this.Label6.Size = new Size(143, 15);
 			this.Label6.TabIndex = 14;
 			this.Label6.Text = "Minimum Neighbors";
-			this.cbomingeighors.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.cbomingeighors.FormattingEnabled = true;
-			this.cbomingeighors.Location = new Point(197, 518);
-			this.cbomingeighors.Margin = new Padding(4, 3, 4, 3);
-			this.cbomingeighors.Name = "cbomingeighors";
-			this.cbomingeighors.Size = new Size(112, 23);
-			this.cbomingeighors.TabIndex = 15;
+			this.cbominneighbors.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cbominneighbors.FormattingEnabled = true;
+			this.cbominneighbors.Location = new Point(197, 518);
+			this.cbominneighbors.Margin = new Padding(4, 3, 4, 3);
+			this.cbominneighbors.Name = "cbominneighbors";
+			this.cbominneighbors.Size = new Size(112, 23);
+			this.cbominneighbors.TabIndex = 15;
 			this.Label7.AutoSize = true;
 			this.Label7.Location = new Point(37, 567);
 			this.Label7.Margin = new Padding(4, 0, 4, 0);
@@ -1697,7 +1697,7 @@ namespace WindowsApplication1
 			base.Controls.Add(this.Label8);
 			base.Controls.Add(this.txtminsizewidth);
 			base.Controls.Add(this.Label7);
-			base.Controls.Add(this.cbomingeighors);
+			base.Controls.Add(this.cbominneighbors);
 			base.Controls.Add(this.Label6);
 			base.Controls.Add(this.txtscalefactor);
 			base.Controls.Add(this.Label5);

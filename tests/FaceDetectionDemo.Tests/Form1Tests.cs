@@ -45,8 +45,8 @@ namespace FaceDetectionDemo.Tests
         {
             Assert.True(this.form.Visible);
             Assert.Equal("Face Detection Demo", this.form.Text);
-            Assert.Equal(5, this.Get<ComboBox>("cbomingeighors").Items.Count);
-            Assert.Equal("4", this.Get<ComboBox>("cbomingeighors").Text);
+            Assert.Equal(5, this.Get<ComboBox>("cbominneighbors").Items.Count);
+            Assert.Equal("4", this.Get<ComboBox>("cbominneighbors").Text);
             Assert.Equal(0, this.Get<AxFaceDetectionControl>("AxFaceDetectionControl1").DetectedRectGetCount());
             // Run from a folder without "Examples", as here, the demo images are looked for in the program's folder.
             Assert.Equal(Application.StartupPath, this.demoFolderOfLoad);
