@@ -27,7 +27,7 @@ namespace FaceDetectionDemo.Tests
         {
             this.form.Show();
             Application.DoEvents();
-            // Under the test host Application.ExecutablePath holds no "Examples": point Form1 at the
+            // Under the test host Application.StartupPath holds no "Examples": point Form1 at the
             // demo images as its Load does when run from Examples/.
             FieldInfo strApp = typeof(Form1).GetField("strApp", BindingFlags.NonPublic | BindingFlags.Instance);
             this.demoFolderOfLoad = (string)strApp.GetValue(this.form);
